@@ -237,6 +237,7 @@ public class BubbleManager : MonoBehaviour
 
         lasertime = 0;
         active_collider = false;
+        bubble_anim_start = false;
         is_rev_mobactive = true;
         tk2dButton.Ok_button_clicked = false;
         black_shade.SetActive(false);
@@ -2454,6 +2455,13 @@ public class BubbleManager : MonoBehaviour
 			case Bubble.Type.Color8:
 			return _bubble_8;
 			
+			// One random colour from the grid picks both the zapper sprite and the colour that
+			// Zapperpower clears.
+			case Bubble.Type.zapper:
+			zappertype = Bubble.GetRandomColorFromList(_grid.GetAllUniqueTypes());
+			Sprite[] zappers = { zapper1, zapper2, zapper3, zapper4, zapper5, zapper6, zapper7, zapper8 };
+			return zappertype >= Bubble.Type.Color1 && zappertype <= Bubble.Type.Color8 ? zappers[zappertype - Bubble.Type.Color1] : null;
+
 			case Bubble.Type.bomb:
 			return _bubble_9;
 			
@@ -2482,6 +2490,8 @@ public class BubbleManager : MonoBehaviour
         
         if (levelcount == 9)
         {
+            if (LockUnlockManager.Get_achivement_ring() == 0)
+                LockUnlockManager.Set_total_achivement(LockUnlockManager.Get_total_achivement() + 1);
             LockUnlockManager.Set_achivement_ring(1);
 
             LockUnlockManager.Set_mode_unlock2(1);            
@@ -2491,6 +2501,8 @@ public class BubbleManager : MonoBehaviour
 
         if (levelcount == 14)
         {
+            if (LockUnlockManager.Get_achivement_shoe() == 0)
+                LockUnlockManager.Set_total_achivement(LockUnlockManager.Get_total_achivement() + 1);
             LockUnlockManager.Set_achivement_shoe(1);
 
 
@@ -2501,6 +2513,8 @@ public class BubbleManager : MonoBehaviour
 
         if (levelcount == 19)
         {
+            if (LockUnlockManager.Get_achivement_brooch() == 0)
+                LockUnlockManager.Set_total_achivement(LockUnlockManager.Get_total_achivement() + 1);
             LockUnlockManager.Set_achivement_brooch(1);
 
             LockUnlockManager.Set_mode_unlock4(1);
@@ -2510,6 +2524,8 @@ public class BubbleManager : MonoBehaviour
 
         if (levelcount == 24)
         {
+            if (LockUnlockManager.Get_achivement_crown() == 0)
+                LockUnlockManager.Set_total_achivement(LockUnlockManager.Get_total_achivement() + 1);
             LockUnlockManager.Set_achivement_crown(1);
 
 

@@ -431,6 +431,10 @@ public class tk2dButton : MonoBehaviour
 			
 			if (targetObject.transform.name == "Zapper_Buy" && LockUnlockManager.Get_coin_value() >= 700)
 			{
+				int zapper_count = LockUnlockManager.Get_Zapper_value()+1 ;
+				
+				LockUnlockManager.Set_Zapper_value(zapper_count);
+				
 				game_end_coin_value = LockUnlockManager.Get_coin_value()-700;
 				deduct_coin =true;
 				LockUnlockManager.Set_coin_value(LockUnlockManager.Get_coin_value()-700);
@@ -474,7 +478,7 @@ public class tk2dButton : MonoBehaviour
 			{
 				int reverse_count = LockUnlockManager.Get_reverse_value()+1 ;
 				
-				LockUnlockManager.Set_Stopper_value(reverse_count);
+				LockUnlockManager.Set_reverse_value(reverse_count);
 				
 				game_end_coin_value = LockUnlockManager.Get_coin_value()-1300;
 				deduct_coin =true;

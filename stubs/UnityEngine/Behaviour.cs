@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine's Behaviour: a component that can be enabled. Turning it on while
+// its object is active calls OnEnable; Start and Update only run while it is enabled.
+namespace UnityEngine
+{
+	public class Behaviour : Component
+	{
+		bool is_enabled = true;
+		internal bool started;
+
+		public bool enabled
+		{
+			get { return is_enabled; }
+			set
+			{
+				if (value == is_enabled)
+					return;
+				is_enabled = value;
+				if (value && gameObject != null && gameObject.activeInHierarchy)
+					EngineHost.Call(this, "OnEnable");
+			}
+		}
+
+		public bool isActiveAndEnabled
+		{
+			get { return is_enabled && !destroyed && gameObject.activeInHierarchy; }
+		}
+	}
+}
