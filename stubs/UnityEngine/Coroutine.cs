@@ -1,23 +1,9 @@
-// Stand-in for the Unity engine's coroutine types: a yielded WaitForSeconds waits game time, a
-// yielded Coroutine waits for that coroutine, anything else waits one frame.
+// Stand-in for the Unity engine's Coroutine: a coroutine that yields it waits until it has
+// finished.
 using System.Collections;
 
 namespace UnityEngine
 {
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
-	{
-		internal readonly float seconds;
-
-		public WaitForSeconds(float seconds)
-		{
-			this.seconds = seconds;
-		}
-	}
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour owner;

@@ -1,24 +1,8 @@
-// Stand-in for the Unity engine's input (Input, Touch, TouchPhase). The host sets the touches and
-// the mouse for each frame through EngineHost; mousePosition follows the first touch while there is
-// one, as on a phone.
+// Stand-in for the Unity engine's Input. The host sets the touches and the mouse for each frame
+// through EngineHost; mousePosition follows the first touch while there is one, as on a phone.
+
 namespace UnityEngine
 {
-	public enum TouchPhase
-	{
-		Began,
-		Moved,
-		Stationary,
-		Ended,
-		Canceled
-	}
-
-	public struct Touch
-	{
-		public int fingerId;
-		public Vector2 position;
-		public TouchPhase phase;
-	}
-
 	public static class Input
 	{
 		internal static Touch[] touches = new Touch[0];
@@ -52,13 +36,5 @@ namespace UnityEngine
 		{
 			return button == 0 && mouse_button && !mouse_button_before;
 		}
-	}
-
-	// Both clocks are advanced by the host's frames, so that a run repeats.
-	public static class Time
-	{
-		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
-		public static float realtimeSinceStartup { get; internal set; }
 	}
 }

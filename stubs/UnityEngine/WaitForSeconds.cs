@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine's WaitForSeconds: a coroutine that yields it waits that much game
+// time.
+
+namespace UnityEngine
+{
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+}
