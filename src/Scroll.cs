@@ -51,11 +51,12 @@ public class Scroll : MonoBehaviour
 
 		}
 
-        // At x <= -73 the row is at its right end: any right slide stops and the right arrow is
-        // shown disabled.
+        // At x <= -73 the row is at its right end: any right slide stops, its latch is set back as a
+        // normal stop does, and the right arrow is shown disabled.
         if (powerups.transform.position.x <= -73)
 		{
 			tk2dButton.right_arrow_clicked = false;
+			right_me = true;
 
 			right_arrow.SetActive(false);
 			right_arrow_disable.SetActive(true);
@@ -70,12 +71,13 @@ public class Scroll : MonoBehaviour
 			right_arrow_disable.SetActive(false);
 		}
 
-		// At x >= -7.76 the row is back at its start: any left slide stops and the left arrow is
-		// shown disabled.
+		// At x >= -7.76 the row is back at its start: any left slide stops, its latch is set back,
+		// and the left arrow is shown disabled.
 		if(powerups.transform.position.x >= -7.76)
 		{
 
 			tk2dButton.left_arrow_clicked = false;
+			left_me = true;
             print("hagdfgaftgdsyfgl");
             right_arrow.SetActive(true);
 			right_arrow_disable.SetActive(false);

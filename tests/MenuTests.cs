@@ -304,6 +304,8 @@ public class MenuTests : GameTest
 		Press("left arrow");
 		Assert.InRange(row.powerups.transform.position.x, end + 12.8f, end + 13.3f);
 		Assert.True(row.right_arrow.activeSelf);
+		Press("right arrow");
+		Assert.True(row.powerups.transform.position.x <= -73, "a right press after the round trip takes a full step");
 	}
 
 	[Fact]
