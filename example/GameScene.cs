@@ -4,7 +4,7 @@ using UnityEngine;
 /// Builds what a game play scene holds for BubbleManager, as the scene file would: the Controller,
 /// the ball prefab, cannon, compressor, HUD, power-up and pause buttons, the in-game store, a main
 /// camera on which one screen pixel is one world unit (the screen's centre is the world's origin),
-/// an AudioManager and plain prefabs for the effects. Art and sounds are blank placeholders.
+/// the level-start popup, an AudioManager and plain prefabs for the effects. Art and sounds are blank placeholders.
 /// </summary>
 public static class GameScene
 {
@@ -89,6 +89,15 @@ public static class GameScene
 		store.coin_screen = new GameObject("coin_screen");
 		Button("Coin_game_back", 0, -490, store.coin_screen);
 		store.coin_screen.SetActive(false);
+
+		PopUpManager popup = new GameObject("PopUpManager").AddComponent<PopUpManager>();
+		popup.PopUp_Screen = new GameObject("PopUp_Screen");
+		Button("Ok", 0, -300, popup.PopUp_Screen);
+		popup.negetive_character = game.negetive_character;
+		popup.specialball1 = Sprite("popup_specialball1", 0, -200);
+		popup.specialball1.transform.parent = popup.PopUp_Screen.transform;
+		popup.specialball1_value = Text("popup_specialball1_value");
+		popup.specialball1_value.transform.parent = popup.PopUp_Screen.transform;
 
 		game.blast = EngineHost.Prefab("blast");
 		game.horizonpower = EngineHost.Prefab("horizon");

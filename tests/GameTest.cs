@@ -70,11 +70,13 @@ public abstract class GameTest
 		Step(30);
 	}
 
+	// Loads the level's scene and taps the level-start popup's OK once the popup's pause has settled.
 	protected static BubbleManager Play(int levelcount)
 	{
 		BubbleManager.levelcount = levelcount;
 		Application.LoadLevel(GameScene.SceneFor(levelcount));
-		Step(2);
+		Step(22);
+		Press("Ok");
 		return GameObject.Find("Controller").GetComponent<BubbleManager>();
 	}
 

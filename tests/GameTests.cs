@@ -421,20 +421,11 @@ public class GameTests : GameTest
 	[Fact]
 	public void G12_the_level_start_popup_holds_the_game_until_ok()
 	{
-		PopUpManager popup = null;
-		EngineHost.AddScene(2, "game play scene 2", delegate
-		{
-			GameScene.Build();
-			popup = new GameObject("PopUp").AddComponent<PopUpManager>();
-			popup.PopUp_Screen = new GameObject("PopUp_Screen");
-			GameScene.Button("Ok", 0, -470, popup.PopUp_Screen);
-			popup.negetive_character = GameObject.Find("negetive_character");
-			popup.specialball1 = GameScene.Sprite("popup special", 0, 0);
-			popup.specialball1_value = new GameObject("popup target");
-			popup.specialball1_value.AddComponent<TextMesh>();
-		});
-		BubbleManager game = Play(12);
+		BubbleManager.levelcount = 12;
+		Application.LoadLevel(2);
 		Step(60);
+		BubbleManager game = GameObject.Find("Controller").GetComponent<BubbleManager>();
+		PopUpManager popup = GameObject.Find("PopUpManager").GetComponent<PopUpManager>();
 
 		Assert.False(game.enabled);
 		Assert.True(popup.PopUp_Screen.activeSelf);
