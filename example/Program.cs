@@ -7,7 +7,9 @@ using UnityEngine;
 /// Plays one level as the host would: dotnet run --project example -- LEVELCOUNT X,Y [X,Y ...]
 /// Each tap is a screen point (800 x 1000 pixels, origin bottom left), touched for one frame and
 /// released the next; after each, frames run for at least half a second and until the shot has
-/// parked or a scene loads, and the board is printed. PlayerPrefs are saved beside the program, so a second run sees the first's.
+/// parked or a scene loads, and the board is printed. When the taps run out, frames run for up to
+/// five seconds more, until a scene loads (the win comes 2.8 s after the target, a fail 2.2 s after
+/// its cause), and the scene and the coins are printed. PlayerPrefs are saved beside the program, so a second run sees the first's.
 /// </summary>
 public static class Program
 {
@@ -30,6 +32,8 @@ public static class Program
 		for (int i = 0; i < 30; i++)
 			EngineHost.Step(frame);
 		Console.WriteLine("levelcount " + levelcount + " in \"" + Application.loadedLevelName + "\"");
+		PopUpManager popup = GameObject.Find("PopUpManager").GetComponent<PopUpManager>();
+		Console.WriteLine("popup: collect " + popup.specialball1_value.GetComponent<TextMesh>().text + " of special sprite " + popup.specialball1.GetComponent<tk2dSprite>().spriteId + ", tap Ok at 400,200 to start");
 		Print();
 		for (int t = 1; t < args.Length && Application.loadedLevel == scene; t++)
 		{
@@ -49,7 +53,10 @@ public static class Program
 			if (Application.loadedLevel == scene)
 				Print();
 		}
+		for (int f = 0; f < 300 && Application.loadedLevel == scene; f++)
+			EngineHost.Step(frame);
 		Console.WriteLine(Application.loadedLevel == scene ? "taps done" : "scene " + Application.loadedLevel + " \"" + Application.loadedLevelName + "\" loaded");
+		Console.WriteLine("coins " + LockUnlockManager.Get_coin_value());
 		EngineHost.Quit();
 		return 0;
 	}
