@@ -69,6 +69,7 @@ public class BubbleManager1 : MonoBehaviour
 		
 		lasertime = 0;
 		active_collider = false;
+		cannan_collider = true;
 		brick1.SetActive (false);
 		brick2.SetActive (false);
 		brick3.SetActive (false);
@@ -219,6 +220,7 @@ public class BubbleManager1 : MonoBehaviour
 			pauseme.swap = false;
 			// Swaps the shooter and the waiting bubble by rebuilding both with each other's types.
 			temp = _next;
+			Destroy(_next.gameObject);
 			_next = GetOneBubbleAtPosition (GetNextPosition (), _shooter.type);
 			Destroy(_shooter.gameObject);
 			_shooter = GetOneBubbleAtPosition (GetShooterPosition (), temp.type);
@@ -284,7 +286,7 @@ public class BubbleManager1 : MonoBehaviour
 			compressor.transform.MoveBy(0.0f, -pushingSpeed, 0);
 			_boundRect.top -= pushingSpeed;
 			_grid.Recalculate(_boundRect);
-			// The cannon gets its collider only once, guarded by the static flag.
+			// The cannon gets its collider once a stage, guarded by the static flag that Start sets.
 			if(cannan_collider)
 			{
 				cannon.gameObject.AddComponent< BoxCollider>().size = new Vector3(2.47f, 3.34f,0.2f);
@@ -967,25 +969,25 @@ public class BubbleManager1 : MonoBehaviour
         t.sprite = getBubbleSprite(type);
 		  if (checkpower == true) {
 			  t.sprite = getBubbleSprite(Bubble.Type.bomb);
-              _shooter.type = Bubble.Type.bomb;
+              type = Bubble.Type.bomb;
               checkpower = false;
 			}
         if (checkzapper == true)
         {
             t.sprite = getBubbleSprite(Bubble.Type.zapper);
-            _shooter.type = Bubble.Type.zapper;
+            type = Bubble.Type.zapper;
             checkzapper = false;
         }
         if (checkvertical == true)
         {
             t.sprite = getBubbleSprite(Bubble.Type.vertical);
-            _shooter.type = Bubble.Type.vertical;
+            type = Bubble.Type.vertical;
             checkvertical = false;
         }
         if (checkhorizon == true)
         {
             t.sprite = getBubbleSprite(Bubble.Type.horizon);
-            _shooter.type = Bubble.Type.horizon;
+            type = Bubble.Type.horizon;
             checkhorizon = false;
         }
         Bubble bubble = obj.GetComponent<Bubble>();

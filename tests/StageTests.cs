@@ -104,5 +104,39 @@ public class StageTests : GameTest
 		Step();
 		Assert.Equal(Bubble.Type.horizon, BubbleManager1._shooter.type);
 		Assert.False(BubbleManager1.checkpower || BubbleManager1.checkzapper || BubbleManager1.checkvertical || BubbleManager1.checkhorizon);
+
+		// A flag already set as a bubble is made turns that bubble, also before a shooter exists.
+		BubbleManager1.checkpower = true;
+		pauseme.swap = true;
+		Step();
+		Assert.Equal(Bubble.Type.bomb, BubbleManager1._next.type);
+		BubbleManager1.checkzapper = true;
+		Stage(4);
+		Assert.True(BubbleManager1._shooter);
+	}
+
+	[Fact]
+	public void B1_a_swap_leaves_one_waiting_bubble()
+	{
+		Stage(4);
+		Bubble waiting = BubbleManager1._next;
+		BubbleManager1._shooter.type = Bubble.Type.Color1;
+
+		pauseme.swap = true;
+		Step();
+
+		Assert.False(waiting);
+		Assert.Equal(Bubble.Type.Color1, BubbleManager1._next.type);
+	}
+
+	[Fact]
+	public void B1_the_cannon_gets_its_collider_on_stage_6_also_when_replayed()
+	{
+		for (int run = 0; run < 2; run++)
+		{
+			BubbleManager1 stage = Stage(6);
+			Step(40);
+			Assert.NotNull(stage.cannon.GetComponent<BoxCollider>());
+		}
 	}
 }
