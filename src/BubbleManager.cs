@@ -237,6 +237,7 @@ public class BubbleManager : MonoBehaviour
 
         lasertime = 0;
         active_collider = false;
+        cannan_collider = true;
         bubble_anim_start = false;
         is_rev_mobactive = true;
         tk2dButton.Ok_button_clicked = false;
@@ -560,7 +561,7 @@ public class BubbleManager : MonoBehaviour
 		{
 			bonus_value = 240;
 		}
-        if (shot_time > 21 && shot_time <= 25)
+        if (shot_time >= 21 && shot_time <= 25)
         {
             bonus_value = 210;
         }
@@ -584,7 +585,7 @@ public class BubbleManager : MonoBehaviour
         {
             bonus_value = 80;
         }
-        if (shot_time > 51 && shot_time <= 55)
+        if (shot_time >= 51 && shot_time <= 55)
         {
             bonus_value = 60;
         }
@@ -592,7 +593,7 @@ public class BubbleManager : MonoBehaviour
         {
             bonus_value = 40;
         }
-        if (shot_time > 61 && shot_time <= 65)
+        if (shot_time >= 61 && shot_time <= 65)
         {
             bonus_value = 20;
         }        
@@ -600,7 +601,7 @@ public class BubbleManager : MonoBehaviour
         {
             bonus_value = 10;
         }
-        if (shot_time > 71 && shot_time <= 75)
+        if (shot_time >= 71 && shot_time <= 75)
         {
             bonus_value = 5;
         }
@@ -2268,85 +2269,85 @@ public class BubbleManager : MonoBehaviour
 		
         // Each level has a fixed target of collected special balls. Levels 4–8 count rings, 9–13
         // shoes, 14–18 brooches and 19–23 crowns, with targets 3, 4, 5, 6 and 8 within each band.
-        // An exact equality is needed, so a count that jumps past the target does not win.
-        if (levelcount == 4 && ring_ball_count == 3)
+        // A count that jumps past the target in one shot wins too.
+        if (levelcount == 4 && ring_ball_count >= 3)
         {
             winCallback();
 
         }
-        else if (levelcount == 5 && ring_ball_count == 4)
+        else if (levelcount == 5 && ring_ball_count >= 4)
         {
             winCallback();
         }
-        else if (levelcount == 6 && ring_ball_count == 5)
+        else if (levelcount == 6 && ring_ball_count >= 5)
         {
             winCallback();
         }
-        else if (levelcount == 7 && ring_ball_count == 6)
+        else if (levelcount == 7 && ring_ball_count >= 6)
         {
             winCallback();
         }
-        else if (levelcount == 8 && ring_ball_count == 8)
+        else if (levelcount == 8 && ring_ball_count >= 8)
         {
             winCallback();
         }
-        else if (levelcount == 9 && shoe_ball_count == 3)
+        else if (levelcount == 9 && shoe_ball_count >= 3)
         {
             winCallback();
         }
-        else if (levelcount == 10 && shoe_ball_count == 4)
+        else if (levelcount == 10 && shoe_ball_count >= 4)
         {
             winCallback();
         }
-        else if (levelcount == 11 && shoe_ball_count == 5)
+        else if (levelcount == 11 && shoe_ball_count >= 5)
         {
             winCallback();
         }
-        else if (levelcount == 12 && shoe_ball_count == 6)
+        else if (levelcount == 12 && shoe_ball_count >= 6)
         {
             winCallback();
         }
-        else if (levelcount == 13 && shoe_ball_count == 8)
+        else if (levelcount == 13 && shoe_ball_count >= 8)
         {
             winCallback();
         }
-        else if (levelcount == 14 && brooch_ball_count == 3)
+        else if (levelcount == 14 && brooch_ball_count >= 3)
         {
             winCallback();
         }
-        else if (levelcount == 15 && brooch_ball_count == 4)
+        else if (levelcount == 15 && brooch_ball_count >= 4)
         {
             winCallback();
         }
-        else if (levelcount == 16 && brooch_ball_count == 5)
+        else if (levelcount == 16 && brooch_ball_count >= 5)
         {
             winCallback();
         }
-        else if (levelcount == 17 && brooch_ball_count == 6)
+        else if (levelcount == 17 && brooch_ball_count >= 6)
         {
             winCallback();
         }
-        else if (levelcount == 18 && brooch_ball_count == 8)
+        else if (levelcount == 18 && brooch_ball_count >= 8)
         {
             winCallback();
         }
-        else if (levelcount == 19 && crown_ball_count == 3)
+        else if (levelcount == 19 && crown_ball_count >= 3)
         {
             winCallback();
         }
-        else if (levelcount == 20 && crown_ball_count == 4)
+        else if (levelcount == 20 && crown_ball_count >= 4)
         {
             winCallback();
         }
-        else if (levelcount == 21 && crown_ball_count == 5)
+        else if (levelcount == 21 && crown_ball_count >= 5)
         {
             winCallback();
         }
-        else if (levelcount == 22 && crown_ball_count == 6)
+        else if (levelcount == 22 && crown_ball_count >= 6)
         {
             winCallback();
         }
-        else if (levelcount == 23 && crown_ball_count == 8)
+        else if (levelcount == 23 && crown_ball_count >= 8)
         {
             winCallback();
         }
@@ -2364,16 +2365,16 @@ public class BubbleManager : MonoBehaviour
 
     void winCallback()
     {
-        // game_start_anim makes the win animation spawn only once. waitme is still started on
-        // every frame the win condition holds.
+        // game_start_anim makes the win animation spawn and waitme start only once, however many
+        // frames the win condition holds.
         if (game_start_anim == true)
         {
             GameObject obj = (GameObject)Instantiate(level_win_anim, new Vector3(16.0f, 24.26f, 1.5f), Quaternion.identity);
             Instantiate(level_win_final_anim, new Vector3(16.0f, 24.26f, 1.5f), Quaternion.identity);
             game_start_anim = false;
+			StartCoroutine("waitme", 2.8f);			
             
         }
-			StartCoroutine("waitme", 2.8f);			
         
     }
 
@@ -2569,6 +2570,18 @@ public class BubbleManager : MonoBehaviour
         check_time = 1;
 	
     }
+
+	/// <summary>
+	/// A time stop cut short by leaving the scene gives the level number back, as waitforme would.
+	/// </summary>
+	void OnDestroy()
+	{
+		if (check_time == 2)
+		{
+			levelcount = j;
+			check_time = 1;
+		}
+	}
 	IEnumerator Destroyrigidbody(float time)
 	{
 		yield return new WaitForSeconds(time);

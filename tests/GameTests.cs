@@ -218,6 +218,21 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
+	public void G5_a_shot_past_the_target_wins_and_a_long_frame_wins_only_once()
+	{
+		BubbleManager game = Play(4);
+		Board(game, game.ball, "222222222222", "----66------");
+		BubbleManager.ring_ball_count = 2;
+		Shoot(new Vector3(0, 100));
+		Step(10);
+		EngineHost.Step(3f);
+
+		Assert.Equal(4, BubbleManager.ring_ball_count);
+		Assert.Equal(5, Application.loadedLevel);
+		Assert.Equal(5, BubbleManager.levelcount);
+	}
+
+	[Fact]
 	public void G6_the_descending_ceiling_loses_the_level_at_the_bottom()
 	{
 		Play(23);
@@ -314,6 +329,17 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
+	public void G1_the_cannon_gets_its_collider_on_level_6_also_when_replayed()
+	{
+		for (int run = 0; run < 2; run++)
+		{
+			BubbleManager game = Play(6);
+			Step(20);
+			Assert.NotNull(game.cannon.GetComponent<BoxCollider>());
+		}
+	}
+
+	[Fact]
 	public void G7_a_power_up_with_no_count_left_does_not_load()
 	{
 		LockUnlockManager.Set_Bomb_value_first(1);
@@ -340,6 +366,17 @@ public class GameTests : GameTest
 		Step(100);
 		Assert.Equal(4, BubbleManager.levelcount);
 		Assert.True(CeilingY < stopped);
+
+		// Leaving the level during a stop gives its number back, and the next stop works.
+		Press("timer");
+		Press("Pause");
+		Press("Menu");
+		Assert.Equal(4, BubbleManager.levelcount);
+		Play(4);
+		Step(50);
+		Press("timer");
+		Step(200);
+		Assert.Equal(80, BubbleManager.levelcount);
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's Behaviour: a component that can be enabled. Turning it on while
-// its object is active calls OnEnable; Start and Update only run while it is enabled.
+// its object is active calls OnEnable; Start and Update only run while it is enabled; OnDestroy is
+// called as it or its object is destroyed, a level load included.
 namespace UnityEngine
 {
 	public class Behaviour : Component
@@ -23,6 +24,12 @@ namespace UnityEngine
 		public bool isActiveAndEnabled
 		{
 			get { return is_enabled && !destroyed && gameObject.activeInHierarchy; }
+		}
+
+		internal override void Kill()
+		{
+			EngineHost.Call(this, "OnDestroy");
+			base.Kill();
 		}
 	}
 }
