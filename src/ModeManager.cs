@@ -89,6 +89,7 @@ public class ModeManager : MonoBehaviour
         // reloading the menu.
         if (LockUnlockManager.Get_mode_unlock2() == 1)
         {
+			mode2_button.GetComponent<tk2dButton>().enabled = true;
 			mode2_button.GetComponent<tk2dSprite>().spriteId = 1;
 			mode2_button.GetComponent<BoxCollider>().size = new Vector3(4.81f, 4.81f, 0.2f);
 
@@ -104,6 +105,7 @@ public class ModeManager : MonoBehaviour
 
         if (LockUnlockManager.Get_mode_unlock3() == 1)
         {
+			mode3_button.GetComponent<tk2dButton>().enabled = true;
 			mode3_button.GetComponent<tk2dSprite>().spriteId = 2;
 			mode3_button.GetComponent<BoxCollider>().size = new Vector3(4.81f, 4.81f, 0.2f);
 
@@ -117,6 +119,7 @@ public class ModeManager : MonoBehaviour
 
         if (LockUnlockManager.Get_mode_unlock4() == 1)
         {
+            mode4_button.GetComponent<tk2dButton>().enabled = true;
             mode4_button.GetComponent<tk2dSprite>().spriteId = 7;
 			mode4_button.GetComponent<BoxCollider>().size = new Vector3(4.81f, 4.81f, 0.2f);
         }
