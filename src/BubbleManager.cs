@@ -14,7 +14,7 @@ public class BubbleManager : MonoBehaviour
 	public GameObject score_value;
 	public GameObject Power_up;
 	public static int countme;
-	int j;
+	int saved_levelcount;
 	public bool checklaser;
 	
 
@@ -210,8 +210,8 @@ public class BubbleManager : MonoBehaviour
     public GameObject _shooter_child_object;
     public bool is_total_grid_traverse;
 
-    int p;
-    int q;
+    int fired_frames;
+    int flight_frames;
 
     public bool checkbrick = true;
     public bool checkcolor = true;
@@ -461,32 +461,32 @@ public class BubbleManager : MonoBehaviour
         achivement_count = LockUnlockManager.Get_total_achivement();
         
         
-		// p counts frames while a shot is in flight. Only on the first such frame does it reset q
-		// and mark the ball as travelling.
+		// fired_frames counts frames while a shot is in flight. Only on the first such frame does it
+		// reset flight_frames and mark the ball as travelling.
 		if(_fired)
         {
             pauseme.swap = false;
-            p++;
-            if (p == 1)
+            fired_frames++;
+            if (fired_frames == 1)
             {
-                q = 0;
+                flight_frames = 0;
                 is_ball_parked = true;
             }
         }
 
         else
         {
-            p = 0;
+            fired_frames = 0;
             is_ball_parked = false;
         }
 
         if (is_ball_parked)
         {
-            q++;
+            flight_frames++;
 
             // Safety release: once a shot has flown more than 130 frames, the fired state is
             // dropped and a shooter/next swap is triggered.
-            if (q > 130 && _fired == true)
+            if (flight_frames > 130 && _fired == true)
             {
                 is_ball_parked = false;
                 _fired = false;
@@ -540,9 +540,6 @@ public class BubbleManager : MonoBehaviour
 
 		}
 
-        if (shot_time == 12)
-        {
-        }
         // The bonus falls as shots rise. For example, 4 shots gives 500 and 30 shots gives 180.
         // Counts below 3 leave the previous value in place.
         if (shot_time >= 3 && shot_time <= 5)
@@ -708,7 +705,7 @@ public class BubbleManager : MonoBehaviour
 					float maximum = -200;
 					
 					float randomY =  Random.Range(minimum,maximum);
-                    Destroy(instantiated_obj as GameObject, 3);
+                    Destroy(instantiated_obj, 3);
 					lasertime = 0;
 					checklaser = false; 
 				}
@@ -773,7 +770,6 @@ public class BubbleManager : MonoBehaviour
                 {
                     // The descent branches above also refresh the "collected / target" text each
                     // frame, and the target shown matches the win condition in WinOrLose.
-                    Vector3 pos = new Vector3 (10.7946f,357.387f,-125.29f);
                     elapstime -= repeattime;
                 }
 
@@ -1045,7 +1041,7 @@ public class BubbleManager : MonoBehaviour
 				// The time stop saves the current level number and swaps in 80. No per-level
 				// descent branch matches 80, so the ceiling halts until waitforme restores the
 				// level after five seconds.
-				j = levelcount;
+				saved_levelcount = levelcount;
 				levelcount = 80;
 				timesave_button_click = false;
 				negetive_character.GetComponent<tk2dSpriteAnimator>().enabled = false;
@@ -1224,10 +1220,10 @@ public class BubbleManager : MonoBehaviour
         if (_fired)
         {
            count = 0;
-            List<Bubble> g = _grid.GetAllBubbleGrid();
+            List<Bubble> bubbles = _grid.GetAllBubbleGrid();
 
-            Debug.Log(g.Count);
-            foreach (Bubble bubble in g)
+            Debug.Log(bubbles.Count);
+            foreach (Bubble bubble in bubbles)
             {
                 if (bubble.type == Bubble.Type.Color6)
                 {
@@ -1407,13 +1403,8 @@ public class BubbleManager : MonoBehaviour
         // collection runs, and only after that do the power-up effects apply.
         OnChain(index);
         OnUnlink(index);
-        int rndno = 1;
-
-        if (rndno == 1)
-        {
-            Special(index);
-            OnUnlink(index);
-        }
+        Special(index);
+        OnUnlink(index);
         
         // These checks read _shooter.type after it has been placed in the grid. LoadShooterBubble
         // must therefore stay last, because it replaces _shooter.
@@ -1516,7 +1507,6 @@ public class BubbleManager : MonoBehaviour
 
         List<Index> itr = new List<Index>();
         List<Index> itr1 = new List<Index>();
-        List<Index> blitz = new List<Index>();
 
         itr.Add(index);
 
@@ -1852,8 +1842,7 @@ public class BubbleManager : MonoBehaviour
     /// </summary>
     List<Index> GetChain(Index startIndex)
 	{
-		Bubble _shooterBubble = _shooter;
-		Bubble.Type type = _shooterBubble.type;
+		Bubble.Type type = _shooter.type;
 		
 		List<Index> indices = new List<Index>();
 		ClearVisitedList();
@@ -2027,7 +2016,7 @@ public class BubbleManager : MonoBehaviour
         _fired = false;
 	}
 	
-    System.Collections.IEnumerator waitandactiveshooter(float time)
+    IEnumerator waitandactiveshooter(float time)
     {
         yield return new WaitForSeconds(time);
         _shooter.GetComponent<SpriteRenderer>().enabled = true;
@@ -2040,8 +2029,7 @@ public class BubbleManager : MonoBehaviour
 	/// </summary>
 	Bubble GetOneBubbleAtPosition(Vector3 position, Bubble.Type type = Bubble.Type.None)
 	{
-        object obj = Instantiate(ball, position, Quaternion.identity);
-		GameObject bubble= obj as GameObject;
+        GameObject bubble = Instantiate(ball, position, Quaternion.identity) as GameObject;
 		if(type == Bubble.Type.None)
 		{
 			type = Bubble.GetRandomColorFromList(_grid.GetAllUniqueTypes());
@@ -2355,10 +2343,6 @@ public class BubbleManager : MonoBehaviour
 		{
 			loseCallback();
 		}
-		else if(_grid.MaxRow + _compressorLevel >= G.rows)
-		{
-			loseCallback();
-		}
 
 		
     }
@@ -2369,7 +2353,7 @@ public class BubbleManager : MonoBehaviour
         // frames the win condition holds.
         if (game_start_anim == true)
         {
-            GameObject obj = (GameObject)Instantiate(level_win_anim, new Vector3(16.0f, 24.26f, 1.5f), Quaternion.identity);
+            Instantiate(level_win_anim, new Vector3(16.0f, 24.26f, 1.5f), Quaternion.identity);
             Instantiate(level_win_final_anim, new Vector3(16.0f, 24.26f, 1.5f), Quaternion.identity);
             game_start_anim = false;
 			StartCoroutine("waitme", 2.8f);			
@@ -2565,7 +2549,7 @@ public class BubbleManager : MonoBehaviour
     {
 
         yield return new WaitForSeconds(time);
-		levelcount = j;
+		levelcount = saved_levelcount;
 		negetive_character.GetComponent<tk2dSpriteAnimator>().enabled = true;
         check_time = 1;
 	
@@ -2578,7 +2562,7 @@ public class BubbleManager : MonoBehaviour
 	{
 		if (check_time == 2)
 		{
-			levelcount = j;
+			levelcount = saved_levelcount;
 			check_time = 1;
 		}
 	}
