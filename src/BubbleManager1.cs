@@ -108,8 +108,8 @@ public class BubbleManager1 : MonoBehaviour
         _newRoot = 0;
 
 		
-		// Hex rows are sqrt(3) radii apart, plus one radius above and one below. With 10 rows and
-		// radius 1, height is sqrt(3) * 9 + 2, about 17.59.
+		// Hex rows are sqrt(3) radii apart, plus one radius above and one below. With 10 rows of
+		// radius 31, height is sqrt(3) * 9 * 31 + 62, about 545.2.
 		float width = G.cols * G.radius * 2;
         float height = Mathf.Sqrt(3) * (G.rows - 1)*G.radius + 2 * G.radius;
 
@@ -235,10 +235,10 @@ public class BubbleManager1 : MonoBehaviour
 			if (checklaser) {
 				// Estimates the lowest row's y with the same 54 per row used by the lose check.
 				// The laser is then placed at random between there and y = -300.
-				float index = _boundRect.top - ( _grid.MaxRow + 1 )*54;
-				print(index);
+				float y_min = _boundRect.top - ( _grid.MaxRow + 1 )*54;
+				print(y_min);
 				float y_max = -300;
-				float y = UnityEngine.Random.Range (index, y_max);
+				float y = UnityEngine.Random.Range (y_min, y_max);
 				instantiated_obj = (GameObject)Instantiate(laseranimation, new Vector3(3.9f,y,-4.506851f), Quaternion.identity);
 				pos1 = _shooter.transform.position;           
 				pos2 = _shooter.transform.position - Vector3.forward * 2;
@@ -265,10 +265,10 @@ public class BubbleManager1 : MonoBehaviour
 		}
 		if(timer>40 &&  levelcount == 5){
 			if (checkcolor) {
-				float index = _boundRect.top - ( _grid.MaxRow + 1 )*54;
-				print(index);
+				float y_min = _boundRect.top - ( _grid.MaxRow + 1 )*54;
+				print(y_min);
 				float y_max = -300;
-				float y = UnityEngine.Random.Range (index, y_max);
+				float y = UnityEngine.Random.Range (y_min, y_max);
 				instantiated_obj = (GameObject)Instantiate(laserrayanimation, new Vector3(3.9f,y,-4.506851f), Quaternion.identity);
 				
 				checkcolor = false;
@@ -454,25 +454,25 @@ public class BubbleManager1 : MonoBehaviour
 		// cleared so that it applies only once.
 		if (_shooter) {
 			
-			SpriteRenderer t = _shooter.GetComponent<SpriteRenderer>();
+			SpriteRenderer shooter_renderer = _shooter.GetComponent<SpriteRenderer>();
 			
 			if (checkpower == true) {
-				t.sprite = getBubbleSprite(Bubble.Type.bomb);
+				shooter_renderer.sprite = getBubbleSprite(Bubble.Type.bomb);
                 _shooter.type=Bubble.Type.bomb;
                 checkpower = false;
 			}
             if (checkzapper == true) {
-                t.sprite = getBubbleSprite(Bubble.Type.zapper);
+                shooter_renderer.sprite = getBubbleSprite(Bubble.Type.zapper);
                 _shooter.type = Bubble.Type.zapper;
                 checkzapper = false;
             }
             if (checkvertical == true) {
-                t.sprite = getBubbleSprite(Bubble.Type.vertical);
+                shooter_renderer.sprite = getBubbleSprite(Bubble.Type.vertical);
                 _shooter.type = Bubble.Type.vertical;
                 checkvertical = false;
             }
             if (checkhorizon == true) { 
-                t.sprite = getBubbleSprite(Bubble.Type.horizon);
+                shooter_renderer.sprite = getBubbleSprite(Bubble.Type.horizon);
                 _shooter.type = Bubble.Type.horizon;
                 checkhorizon = false;
             }
@@ -548,8 +548,8 @@ public class BubbleManager1 : MonoBehaviour
 				Bubble.Type nextType = Bubble.GetRandomColorFromList (_grid.GetAllUniqueTypes ());
 
 
-				SpriteRenderer t = _shooter.GetComponent<SpriteRenderer> ();
-				t.sprite = getBubbleSprite(nextType);
+				SpriteRenderer shooter_renderer = _shooter.GetComponent<SpriteRenderer> ();
+				shooter_renderer.sprite = getBubbleSprite(nextType);
                 _shooter.type = nextType;
 			}
 			WinOrLose();
@@ -821,8 +821,7 @@ public class BubbleManager1 : MonoBehaviour
     /// </summary>
     private List<Index> GetChain(Index startIndex) 
 	{
-        Bubble shooter = _shooter;
-        Bubble.Type type = shooter.type;
+        Bubble.Type type = _shooter.type;
         List<Index> chain = new List<Index>();
         ClearVisitedList();
         List<Index> queue = new List<Index>();
@@ -916,8 +915,8 @@ public class BubbleManager1 : MonoBehaviour
     private Vector3 GetShooterPosition() 
 	{
 		float height = Mathf.Sqrt(3) * (G.rows - 1)*G.radius + 2 * G.radius;
-        // Places the shooter below the grid: half the grid height divided by 2.3, plus a radius
-        // and a fixed 47.
+        // Places the shooter below the grid: the grid height divided by 2.3, plus a radius and a
+        // fixed 47.
         return new Vector3(0, -height / 2.3f - G.radius - 47, -1f);
     }
    
@@ -965,28 +964,28 @@ public class BubbleManager1 : MonoBehaviour
 			type = Bubble.GetRandomColorFromList(_grid.GetAllUniqueTypes());
 		}
 
-        SpriteRenderer t = obj.GetComponent<SpriteRenderer> ();
-        t.sprite = getBubbleSprite(type);
+        SpriteRenderer bubble_renderer = obj.GetComponent<SpriteRenderer> ();
+        bubble_renderer.sprite = getBubbleSprite(type);
 		  if (checkpower == true) {
-			  t.sprite = getBubbleSprite(Bubble.Type.bomb);
+			  bubble_renderer.sprite = getBubbleSprite(Bubble.Type.bomb);
               type = Bubble.Type.bomb;
               checkpower = false;
 			}
         if (checkzapper == true)
         {
-            t.sprite = getBubbleSprite(Bubble.Type.zapper);
+            bubble_renderer.sprite = getBubbleSprite(Bubble.Type.zapper);
             type = Bubble.Type.zapper;
             checkzapper = false;
         }
         if (checkvertical == true)
         {
-            t.sprite = getBubbleSprite(Bubble.Type.vertical);
+            bubble_renderer.sprite = getBubbleSprite(Bubble.Type.vertical);
             type = Bubble.Type.vertical;
             checkvertical = false;
         }
         if (checkhorizon == true)
         {
-            t.sprite = getBubbleSprite(Bubble.Type.horizon);
+            bubble_renderer.sprite = getBubbleSprite(Bubble.Type.horizon);
             type = Bubble.Type.horizon;
             checkhorizon = false;
         }
@@ -1075,7 +1074,7 @@ public class BubbleManager1 : MonoBehaviour
         float dx = pos1.x - pos2.x;
         float dy = pos1.y - pos2.y;
         // Compares squared distances, so no square root is needed. With epsilon 0.82 two bubbles
-        // touch once their centres are within 1.64 radii, e.g. 1.64 units for radius 1.
+        // touch once their centres are within 1.64 radii, about 50.8 units for radius 31.
         return (dx * dx + dy * dy <= (2 * G.radius * collisionEpsilon) * (2 * G.radius * collisionEpsilon));
     }
 
