@@ -154,7 +154,6 @@ public class LockUnlockManager : MonoBehaviour {
 	
 	public static int  Get_vertical_unlock()
 	{
-		// Extra space in the return type has no effect; behaves like the other unlock getters.
 		return PlayerPrefs.GetInt("bouncingball_firstvertical");
 		
 	}
@@ -210,26 +209,24 @@ public class LockUnlockManager : MonoBehaviour {
 	}
 	
 	
-	public static void Set_save_ring(int c1)
+	public static void Set_save_ring(int r1)
 	{
 		
-		// Parameter name repeats the one in Set_coin_value, but they write different keys.
-		PlayerPrefs.SetInt("store_ring", c1);
+		PlayerPrefs.SetInt("store_ring", r1);
 	}
 	
 
 		public static int Get_save_shoe()
 	{
-		// Indented differently from its neighbours; formatting only, no effect on behaviour.
 		return PlayerPrefs.GetInt("store_shoe");
 		
 	}
 	
 	
-	public static void Set_save_shoe(int pe1)
+	public static void Set_save_shoe(int s1)
 	{
 		
-		PlayerPrefs.SetInt("store_shoe", pe1);
+		PlayerPrefs.SetInt("store_shoe", s1);
 	}
 
 
@@ -240,10 +237,10 @@ public class LockUnlockManager : MonoBehaviour {
 	}
 	
 	
-	public static void Set_save_brooch(int pi1)
+	public static void Set_save_brooch(int b1)
 	{
 		
-		PlayerPrefs.SetInt("store_brooch", pi1);
+		PlayerPrefs.SetInt("store_brooch", b1);
 	}
 
 
@@ -254,10 +251,10 @@ public class LockUnlockManager : MonoBehaviour {
 	}
 	
 	
-	public static void Set_save_crown(int st1)
+	public static void Set_save_crown(int c1)
 	{
 		
-		PlayerPrefs.SetInt("store_crown", st1);
+		PlayerPrefs.SetInt("store_crown", c1);
 	}
 
 
