@@ -102,7 +102,7 @@ public class tk2dButton : MonoBehaviour
 		if (collider == null)
 		{
 			// The added box gets a depth of 0.2 along z so it has thickness for raycasts.
-			BoxCollider c = gameObject.AddComponent<BoxCollider>() as BoxCollider;
+			BoxCollider c = gameObject.AddComponent<BoxCollider>();
 			Vector3 size = c.size;
 			size.z = 0.2f;
 			c.size = size;
@@ -113,7 +113,7 @@ public class tk2dButton : MonoBehaviour
 		{
 			if (audio == null)
 			{
-				AudioSource a = gameObject.AddComponent<AudioSource>() as AudioSource;
+				AudioSource a = gameObject.AddComponent<AudioSource>();
 				// The source is only used for one-shot button sounds, never for automatic
 				// playback.
 				a.playOnAwake = false;
@@ -311,9 +311,6 @@ public class tk2dButton : MonoBehaviour
 			// set. Names are matched exactly and case-sensitively: "store" and "Store", or "right
 			// arrow" and "Right arrow", are different buttons. Every block whose name matches
 			// runs; "Ok" is matched in two places.
-			if (targetObject.transform.name == "save"){
-			
-			}
 			if (targetObject.transform.name == "arrow")
 			{
 				// The sprite id doubles as the toggle state. Id 5 switches to 1 and raises
@@ -748,7 +745,7 @@ public class tk2dButton : MonoBehaviour
             if (collider.Raycast(ray, out hitInfo, 100000000) && !Physics.Raycast(ray, hitInfo.distance - 0.01f))
 			{
 				// A finger id of -1 tells the press coroutine to follow the mouse.
-				StartCoroutine(coHandleButtonPress((-1)));
+				StartCoroutine(coHandleButtonPress(-1));
 			}
 		}
 	}
