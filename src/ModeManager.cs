@@ -11,7 +11,6 @@ public class ModeManager : MonoBehaviour
 	bool scale_up,scale_down;
 	int button_status;
 
-	GameObject mode_button;
 	// Use this for initialization
 	void Start ()
     {

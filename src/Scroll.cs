@@ -14,8 +14,7 @@ public class Scroll : MonoBehaviour
 	/// </summary>
 	static public bool left_me = true,right_me = true;
 
-    double j = -59;
-    float i;
+    float target_x;
 
 	// Use this for initialization
 	void Start () 
@@ -35,15 +34,15 @@ public class Scroll : MonoBehaviour
             {
                 // Target is fixed at the first frame; the lerp below aims 13.3 past the current
                 // position each frame, so without this saved target the row would never stop.
-                i = powerups.transform.position.x - 13.3f;
+                target_x = powerups.transform.position.x - 13.3f;
                 right_me = false;
             }
             
             powerups.transform.position = Vector3.Lerp(powerups.transform.position, new Vector3(powerups.transform.position.x - 13.3f, powerups.transform.position.y, powerups.transform.position.z), Time.deltaTime * 4.5f);
-		    print(i);
+		    print(target_x);
             // Stop within 0.5 of the target, since the lerp only approaches it. Example: starting
             // at -7.76 the target is -21.06 and the slide ends at or below -20.56.
-            if (powerups.transform.position.x <= i + 0.5)
+            if (powerups.transform.position.x <= target_x + 0.5)
 		    {
 			    tk2dButton.right_arrow_clicked = false;
                 right_me = true;
@@ -95,13 +94,13 @@ public class Scroll : MonoBehaviour
 		{
             if (left_me == true)
             {
-                i = powerups.transform.position.x + 13.3f;
+                target_x = powerups.transform.position.x + 13.3f;
                 left_me = false;
             }
 
             
             powerups.transform.position = Vector3.Lerp(powerups.transform.position, new Vector3(powerups.transform.position.x + 13.3f, powerups.transform.position.y, powerups.transform.position.z), Time.deltaTime * 4.5f);
-		    if (powerups.transform.position.x >= i - 0.5f)
+		    if (powerups.transform.position.x >= target_x - 0.5f)
 		    {
                 left_me = true;
                 tk2dButton.left_arrow_clicked = false;
